@@ -3,7 +3,6 @@ namespace _4BrowsersWinPhone
     using System;
     using System.Linq;
     using System.IO.IsolatedStorage;
-    using Microsoft.Phone.Net.NetworkInformation;
     using System.Windows;
     using System.Windows.Controls;
     using Microsoft.Phone.Controls;
