@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
 using System.Windows.Threading;
@@ -66,43 +64,6 @@ namespace _4BrowsersWinPhone
 		internal Grid web4Layout;
 		internal TextBox web4TextBox;
 		internal WebBrowser webView4;
-
-		public FourWebPage()
-		{
-			InitializeComponent();
-
-			//Setting the size of the scrollable area and the Layout tota
-			this.scrollView.Height = Application.Current.Host.Content.ActualHeight - SystemTrayHeight - ApplicationTitleContainer.Height;
-			this.scrollView.Width = Application.Current.Host.Content.ActualWidth;
-			this.mainlayout.Height = Application.Current.Host.Content.ActualHeight - SystemTrayHeight - ApplicationTitleContainer.Height;
-			this.mainlayout.Width = Application.Current.Host.Content.ActualWidth;
-			/*
-			 * Setting up an event handler for when the orientation of the device is changed
-			 * Setting the fullscreen variable to false
-			 * setting the initial value of the MainLayout's width and height
-			 */
-			App.RootFrame.OrientationChanged += new EventHandler<OrientationChangedEventArgs>(RootFrame_OrientationChanged);
-			fullscreen = false;
-			// Kept as the portrait reference size for later layout changes, since
-			// mainlayout.Height and Width are overwritten when the layout changes.
-			this.mainLayoutHeight = this.mainlayout.Height;
-			this.mainLayoutWidth = this.mainlayout.Width;
-
-			//Insantiantion of the variable for the URLS list for each of the browsers
-			this.sites = new List<string>();
-			this.sites2 = new List<string>();
-			this.sites3 = new List<string>();
-			this.sites4 = new List<string>();
-
-
-			//Setting up the values of the webviews with the proper URLs and instantiating the isolated storage settings variable
-
-			this.webView1.Navigate(new Uri("http://" + Web1HomePageSettingDefault));
-			this.webView2.Navigate(new Uri("http://" + Web2HomePageSettingDefault));
-			this.webView3.Navigate(new Uri("http://" + Web3HomePageSettingDefault));
-			this.webView4.Navigate(new Uri("http://" + Web4HomePageSettingDefault));
-			this.settings = IsolatedStorageSettings.ApplicationSettings;
-		}
 
 		private void load_data_to_browsers()
 		{

@@ -23,6 +23,11 @@ namespace _4BrowsersWinPhone
             // handler below and the rest of the constructor refer to. Before it runs they are
             // null.
             InitializeComponent();
+            fullscreen = false;
+            // Kept as the portrait reference size for later layout changes, since
+            // mainlayout.Height and Width are overwritten when the layout changes.
+            this.mainLayoutHeight = this.mainlayout.Height;
+            this.mainLayoutWidth = this.mainlayout.Width;
 
             // Resizes the grid whenever the page turns. There are four layouts: normal and full
             // screen, each in landscape and in portrait. Every branch builds a fresh storyboard of
