@@ -53,7 +53,6 @@ namespace System.Windows.Controls
     {
         Disabled,
         Auto,
-        Hidden,
         Visible
     }
 

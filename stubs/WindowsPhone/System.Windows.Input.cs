@@ -4,9 +4,6 @@ namespace System.Windows.Input
 {
     public enum Key
     {
-        None,
-        Back,
-        Tab,
         Enter,
         Space
     }

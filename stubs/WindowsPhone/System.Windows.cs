@@ -59,7 +59,6 @@ namespace System.Windows
         /// <summary>The elements that x:Name names in the XAML this element was loaded from, in XAML order.</summary>
         internal readonly Dictionary<string, object> Names = new Dictionary<string, object>();
 
-        public string Name { get; set; }
         public double Width { get; set; } = double.NaN;
         public double Height { get; set; } = double.NaN;
         public double ActualWidth => double.IsNaN(Width) ? 0 : Width;

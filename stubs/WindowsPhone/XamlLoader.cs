@@ -39,7 +39,6 @@ namespace System.Windows
                 string name = attribute.Name.LocalName;
                 if (attribute.Name == X + "Name")
                 {
-                    ((FrameworkElement)target).Name = attribute.Value;
                     root.Names.Add(attribute.Value, target);
                 }
                 else if (attribute.Name.Namespace == XNamespace.None && !name.Contains('.'))
