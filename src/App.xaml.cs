@@ -18,8 +18,11 @@ namespace _4BrowsersWinPhone
         public string website2;
         public string website3;
         public string website4;
-        public bool isTombstoned;
         public bool isInBackground;
+        private bool wasTombstoned;
+
+        // True only until the page shown on the return from tombstoning clears isInBackground.
+        public bool isTombstoned { get { return wasTombstoned && isInBackground; } }
 
         public App()
         {
@@ -33,8 +36,9 @@ namespace _4BrowsersWinPhone
         // new App and the addresses come back from the service's State.
         private void Application_Activated(object sender, ActivatedEventArgs e)
         {
-            isTombstoned = !e.IsApplicationInstancePreserved;
-            if (isTombstoned)
+            isInBackground = true;
+            wasTombstoned = !e.IsApplicationInstancePreserved;
+            if (wasTombstoned)
             {
                 IDictionary<string, object> state = PhoneApplicationService.Current.State;
                 website1 = state["website1"] as string;

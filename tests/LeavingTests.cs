@@ -23,6 +23,10 @@ namespace _4BrowsersWinPhone.Tests
             AssertShows("http://www.facebook.com/", "web4TextBox", "webView4");
             phone.Back();
             Assert.IsType<MainPage>(phone.Page);
+
+            phone.Tap("2 Browsers");
+            AssertShows("http://www.google.com/", "web1TextBox", "webView1");
+            AssertShows("http://www.yahoo.com/", "web2TextBox", "webView2");
         }
 
         [Fact]
