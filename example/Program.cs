@@ -15,9 +15,10 @@ Console.Write(phone.Screen());
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-    string[] words = line.Trim().Split(' ', 3);
-    string rest = line.Trim().Contains(' ') ? line.Trim().Substring(words[0].Length + 1) : "";
-    Console.WriteLine("> " + line.Trim());
+    string command = line.Trim();
+    string[] words = command.Split(' ', 3);
+    string rest = command.Contains(' ') ? command.Substring(words[0].Length + 1) : "";
+    Console.WriteLine("> " + command);
     try
     {
         switch (words[0])
