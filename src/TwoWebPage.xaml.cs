@@ -350,9 +350,9 @@ namespace _4BrowsersWinPhone
                             // stacked in a 1380 high layout that scrolls vertically.
                             scrollView.HorizontalScrollBarVisibility = ScrollBarVisibility.Disabled;
 
-                            // The second address bar goes below the enlarged first browser.
+                            // The second address bar and browser go below the enlarged first browser.
                             web2TextBox.Margin = new Thickness(0, 756, 0, 0); ;
-                            webView2.Margin = new Thickness(0, 0, 0, 0);
+                            webView2.Margin = new Thickness(0, 815, 0, 0);
 
                             var storyboard2 = new Storyboard();
                             storyboard2.Duration = TimeSpan.FromSeconds(0.5);
@@ -863,9 +863,10 @@ namespace _4BrowsersWinPhone
 
                     scrollView.HorizontalScrollBarVisibility = ScrollBarVisibility.Disabled;
 
-                    // In portrait the second address bar goes below the first browser, whose
-                    // height will be doubled.
+                    // In portrait the second address bar and browser go below the first browser,
+                    // whose height will be doubled.
                     web2TextBox.Margin = new Thickness(0, 750, 0, 0);
+                    webView2.Margin = new Thickness(0, 815, 0, 0);
 
                     var storyboard1 = new Storyboard();
                     storyboard1.Duration = TimeSpan.FromSeconds(0.5);
@@ -1001,8 +1002,9 @@ namespace _4BrowsersWinPhone
                     scrollView.HorizontalScrollBarVisibility = ScrollBarVisibility.Disabled;
 
                     // This restores the second address bar to about where the XAML places it
-                    // (345).
+                    // (345), and the second browser to where it places it.
                     web2TextBox.Margin = new Thickness(0, 343, 0, 0);
+                    webView2.Margin = new Thickness(0, 410, 0, 0);
 
                     var storyboard1 = new Storyboard();
                     storyboard1.Duration = TimeSpan.FromSeconds(0.5);

@@ -50,6 +50,8 @@ namespace _4BrowsersWinPhone.Tests
 
         protected double Left(string name) => ((FrameworkElement)phone.Page.FindName(name)).Margin.Left;
 
+        protected double Top(string name) => ((FrameworkElement)phone.Page.FindName(name)).Margin.Top;
+
         protected void Go(string box, string text)
         {
             phone.Type(box, text);

@@ -46,9 +46,11 @@ namespace _4BrowsersWinPhone.Tests
             phone.Bar("resize");
             Assert.Equal("456x560", Size("webView1"));
             Assert.Equal("456x560", Size("webView2"));
+            Assert.Equal(815, Top("webView2"));
             phone.Bar("resize");
             Assert.Equal("456x280", Size("webView1"));
             Assert.Equal("456x280", Size("webView2"));
+            Assert.Equal(410, Top("webView2"));
         }
 
         [Fact]
@@ -64,6 +66,7 @@ namespace _4BrowsersWinPhone.Tests
             Assert.Equal(640, Left("webView2"));
             phone.Rotate(PageOrientation.PortraitUp);
             Assert.Equal("456x560", Size("webView1"));
+            Assert.Equal(815, Top("webView2"));
             phone.Rotate(PageOrientation.LandscapeLeft);
             Assert.Equal("620x420", Size("webView1"));
 
