@@ -381,13 +381,13 @@ namespace _4BrowsersWinPhone
                     Storyboard.SetTarget(ani3_22, web4TextBox);
 
                     Storyboard.SetTargetProperty(ani3_1, new PropertyPath("(Height)"));
-                    // The landscape enlarge starts the outer layout height at 456 and grows it to
-                    // 960.
-                    ani3_1.From = 456;
+                    // The landscape enlarge starts the outer layout height at the normal 480 and
+                    // grows it to 960.
+                    ani3_1.From = 480;
                     ani3_1.To = 960;
 
                     Storyboard.SetTargetProperty(ani3_2, new PropertyPath("(Width)"));
-                    ani3_4.From = 696;
+                    ani3_2.From = 630;
                     // 1260 wide holds two 640-wide cell panels (1280) only with overflow, and two
                     // 620 web views (1240) with 20 to spare. Horizontal scrolling was enabled
                     // above for this reason.
@@ -809,13 +809,13 @@ namespace _4BrowsersWinPhone
                     Storyboard.SetTarget(ani1_22, web4TextBox);
 
                     Storyboard.SetTargetProperty(ani1_1, new PropertyPath("(Height)"));
-                    // The landscape shrink starts the outer layout height from 920 and takes it
-                    // down to 480.
-                    ani1_1.From = 920;
+                    // The landscape shrink starts the outer layout height from the enlarged 960
+                    // and takes it down to 480.
+                    ani1_1.From = 960;
                     ani1_1.To = 480;
 
                     Storyboard.SetTargetProperty(ani1_2, new PropertyPath("(Width)"));
-                    ani1_4.From = 1380;
+                    ani1_2.From = 1260;
                     // 630 holds two 310 columns (620) with 10 to spare.
                     ani1_2.To = 630;
 
