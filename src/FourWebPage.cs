@@ -11,13 +11,18 @@ namespace _4BrowsersWinPhone
     {
         /// <summary>
         /// Re-attaches all four load handlers, because each handler detaches itself after one load.
-        /// Without this, loads that loadPage did not start would not be recorded in history.
+        /// Without this, loads that loadPage did not start would not be recorded in history. Each
+        /// tick first removes the one it attached before, so ticks do not pile handlers up.
         /// </summary>
         private void dispatcherTimer_Tick(object sender, EventArgs e)
         {
+            webView1.LoadCompleted -= new System.Windows.Navigation.LoadCompletedEventHandler(web1_LoadCompleted);
             webView1.LoadCompleted += new System.Windows.Navigation.LoadCompletedEventHandler(web1_LoadCompleted);
+            webView2.LoadCompleted -= new System.Windows.Navigation.LoadCompletedEventHandler(web2_LoadCompleted);
             webView2.LoadCompleted += new System.Windows.Navigation.LoadCompletedEventHandler(web2_LoadCompleted);
+            webView3.LoadCompleted -= new System.Windows.Navigation.LoadCompletedEventHandler(web3_LoadCompleted);
             webView3.LoadCompleted += new System.Windows.Navigation.LoadCompletedEventHandler(web3_LoadCompleted);
+            webView4.LoadCompleted -= new System.Windows.Navigation.LoadCompletedEventHandler(web4_LoadCompleted);
             webView4.LoadCompleted += new System.Windows.Navigation.LoadCompletedEventHandler(web4_LoadCompleted);
         }
       

@@ -108,8 +108,8 @@ namespace _4BrowsersWinPhone
 	    settings = IsolatedStorageSettings.ApplicationSettings;
 	    sites = new List<string>();
 
-	    // Every second a further LoadCompleted handler is attached; each load detaches only one,
-	    // so handlers pile up between loads.
+	    // Every second the LoadCompleted handler is attached again, in place of the one the tick
+	    // before attached, so it is there for loads that loadPage did not start.
 	    dispatcherTimer = new DispatcherTimer();
 	    dispatcherTimer.Tick += new EventHandler(dispatcherTimer_Tick);
 	    dispatcherTimer.Interval = new TimeSpan(0, 0, 1);
@@ -130,6 +130,7 @@ namespace _4BrowsersWinPhone
 
 	void dispatcherTimer_Tick(object sender, EventArgs e)
 	{
+	    webView.LoadCompleted -= new LoadCompletedEventHandler(web1_LoadCompleted);
 	    webView.LoadCompleted += new LoadCompletedEventHandler(web1_LoadCompleted);
 	}
 

@@ -431,8 +431,8 @@ namespace _4BrowsersWinPhone
             sites = new List<string>();
             sites2 = new List<string>();
 
-            // Ticks once a second for the life of the page. Each tick attaches both load handlers
-            // once more.
+            // Ticks once a second for the life of the page. Each tick keeps both load handlers
+            // attached.
             dispatcherTimer = new DispatcherTimer();
             dispatcherTimer.Tick += new EventHandler(dispatcherTimer_Tick);
             dispatcherTimer.Interval = new TimeSpan(0, 0, 1);
@@ -444,12 +444,14 @@ namespace _4BrowsersWinPhone
         }
 
         /// <summary>
-        /// Each run adds one more subscription to each browser's LoadCompleted. Each completed load
-        /// removes one subscription per handler.
+        /// Each run replaces the subscription the run before added to each browser's LoadCompleted,
+        /// so ticks do not pile them up. Each completed load removes one subscription per handler.
         /// </summary>
         void dispatcherTimer_Tick(object sender, EventArgs e)
         {
+            webView1.LoadCompleted -= new LoadCompletedEventHandler(web1_LoadCompleted);
             webView1.LoadCompleted += new LoadCompletedEventHandler(web1_LoadCompleted);
+            webView2.LoadCompleted -= new LoadCompletedEventHandler(web2_LoadCompleted);
             webView2.LoadCompleted += new LoadCompletedEventHandler(web2_LoadCompleted);
         }
 
@@ -518,8 +520,8 @@ namespace _4BrowsersWinPhone
         /// </summary>
         private void web1_LoadCompleted(object sender, NavigationEventArgs e)
         {
-            // Removes one subscription per completed load. Each extra subscription left by timer
-            // ticks lets this handler run once more for the same load.
+            // Removes one subscription per completed load. An extra subscription left by a timer
+            // tick lets this handler run once more for the same load.
             webView1.LoadCompleted -= new LoadCompletedEventHandler(web1_LoadCompleted);
 
             if (!web1TextBox.Text.Equals(e.Uri.ToString()))
