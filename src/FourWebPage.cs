@@ -371,8 +371,8 @@ namespace _4BrowsersWinPhone
         }
 
         /// <summary>
-        /// Steps one entry back in the tapped view's history. At index 0, the counter stays at 0
-        /// and no navigation starts.
+        /// Steps one entry back in the tapped view's history. At index 0 (or with no history), the
+        /// counter stays where it was and no navigation starts.
         /// </summary>
         private void BackAppBarButton_Click(object sender, EventArgs e)
         {
@@ -381,7 +381,7 @@ namespace _4BrowsersWinPhone
                 counter--;
                 if (counter < 0)
                 {
-                    counter = 0;
+                    counter++;
                     return;
                 }
                 // The box is set before loadPage, so the load handler finds a matching address and
@@ -394,7 +394,7 @@ namespace _4BrowsersWinPhone
                 counter2--;
                 if (counter2 < 0)
                 {
-                    counter2 = 0;
+                    counter2++;
                     return;
                 }
                 web2TextBox.Text = sites2[counter2];
@@ -405,7 +405,7 @@ namespace _4BrowsersWinPhone
                 counter3--;
                 if (counter3 < 0)
                 {
-                    counter3 = 0;
+                    counter3++;
                     return;
                 }
                 web3TextBox.Text = sites3[counter3];
@@ -416,7 +416,7 @@ namespace _4BrowsersWinPhone
                 counter4--;
                 if (counter4 < 0)
                 {
-                    counter4 = 0;
+                    counter4++;
                     return;
                 }
                 web4TextBox.Text = sites4[counter4];

@@ -277,11 +277,11 @@ namespace _4BrowsersWinPhone
 
 	private void BackAppBarButton_Click(object sender, EventArgs e)
 	{
-	    // At the oldest entry counter stays 0 and nothing loads.
+	    // At the oldest entry (or with no history) counter stays where it was and nothing loads.
 	    counter = counter - 1;
 	    if (counter < 0)
 	    {
-		counter = 0;
+		counter = counter + 1;
 	    }
 	    else
 	    {

@@ -709,7 +709,7 @@ namespace _4BrowsersWinPhone
 
         /// <summary>
         /// Steps back in the history of whichever browser was tapped last. At the start of the
-        /// history the counter is held at 0 and nothing reloads.
+        /// history the counter is held where it was and nothing reloads.
         /// </summary>
         private void BackAppBarButton_Click(object sender, System.EventArgs e)
         {
@@ -720,7 +720,7 @@ namespace _4BrowsersWinPhone
                 counter--;
                 if (counter < 0)
                 {
-                    counter = 0;
+                    counter++;
                 }
                 else
                 {
@@ -733,7 +733,7 @@ namespace _4BrowsersWinPhone
                 counter2--;
                 if (counter2 < 0)
                 {
-                    counter2 = 0;
+                    counter2++;
                 }
                 else
                 {
