@@ -38,10 +38,10 @@ namespace _4BrowsersWinPhone
 
             // Pass value to PhoneApplication's Properties dictionary.
             App app = Application.Current as App;
-            app.website1 = web1TextBox.Text.ToString();
-            app.website2 = web2TextBox.Text.ToString();
-            app.website3 = web3TextBox.Text.ToString();
-            app.website4 = web4TextBox.Text.ToString();
+            app.website1 = web1TextBox.Text;
+            app.website2 = web2TextBox.Text;
+            app.website3 = web3TextBox.Text;
+            app.website4 = web4TextBox.Text;
         }
 
         /// <summary>
@@ -83,13 +83,13 @@ namespace _4BrowsersWinPhone
                     if (prefex.Contains(http) || prefex.Contains(https))
                     {
                         // Build a domain. 
-                        Uri uri = new Uri((string)web1TextBox.Text);
+                        Uri uri = new Uri(web1TextBox.Text);
                         webView1.Navigate(uri);
                     }
                     else
                     {
                         // Build a domain. 
-                        Uri uri = new Uri((string)"http://" + web1TextBox.Text);
+                        Uri uri = new Uri("http://" + web1TextBox.Text);
                         webView1.Navigate(uri);
                     }
                 }
@@ -140,13 +140,13 @@ namespace _4BrowsersWinPhone
                     if (prefex.Contains(http) || prefex.Contains(https))
                     {
                         // Build a domain. 
-                        Uri uri = new Uri((string)web2TextBox.Text);
+                        Uri uri = new Uri(web2TextBox.Text);
                         webView2.Navigate(uri);
                     }
                     else
                     {
                         // Build a domain. 
-                        Uri uri = new Uri((string)"http://" + web2TextBox.Text);
+                        Uri uri = new Uri("http://" + web2TextBox.Text);
                         webView2.Navigate(uri);
                     }
                 }
@@ -186,13 +186,13 @@ namespace _4BrowsersWinPhone
                     if (prefex.Contains(http) || prefex.Contains(https))
                     {
                         // Build a domain. 
-                        Uri uri = new Uri((string)web3TextBox.Text);
+                        Uri uri = new Uri(web3TextBox.Text);
                         webView3.Navigate(uri);
                     }
                     else
                     {
                         // Build a domain. 
-                        Uri uri = new Uri((string)"http://" + web3TextBox.Text);
+                        Uri uri = new Uri("http://" + web3TextBox.Text);
                         webView3.Navigate(uri);
                     }
                 }
@@ -232,13 +232,13 @@ namespace _4BrowsersWinPhone
                     if (prefex.Contains(http) || prefex.Contains(https))
                     {
                         // Build a domain. 
-                        Uri uri = new Uri((string)web4TextBox.Text);
+                        Uri uri = new Uri(web4TextBox.Text);
                         webView4.Navigate(uri);
                     }
                     else
                     {
                         // Build a domain. 
-                        Uri uri = new Uri((string)"http://" + web4TextBox.Text);
+                        Uri uri = new Uri("http://" + web4TextBox.Text);
                         webView4.Navigate(uri);
                     }
                 }
@@ -631,7 +631,7 @@ namespace _4BrowsersWinPhone
         {
             if (Web1IsFocus)
             {
-                if (AddOrUpdateValue(Web1HomePageSettingKeyName, web1TextBox.Text.ToString()))
+                if (AddOrUpdateValue(Web1HomePageSettingKeyName, web1TextBox.Text))
                 {
                     Save();
                     MessageBox.Show("Saved HomePage 1");
@@ -639,7 +639,7 @@ namespace _4BrowsersWinPhone
             }
             else if (Web2IsFocus)
             {
-                if (AddOrUpdateValue(Web2HomePageSettingKeyName, web2TextBox.Text.ToString()))
+                if (AddOrUpdateValue(Web2HomePageSettingKeyName, web2TextBox.Text))
                 {
                     Save();
                     MessageBox.Show("Saved HomePage 2");
@@ -647,7 +647,7 @@ namespace _4BrowsersWinPhone
             }
             else if (Web3IsFocus)
             {
-                if (AddOrUpdateValue(Web3HomePageSettingKeyName, web3TextBox.Text.ToString()))
+                if (AddOrUpdateValue(Web3HomePageSettingKeyName, web3TextBox.Text))
                 {
                     Save();
                     MessageBox.Show("Saved HomePage 3");
@@ -655,7 +655,7 @@ namespace _4BrowsersWinPhone
             }
             else if (Web4IsFocus)
             {
-                if (AddOrUpdateValue(Web4HomePageSettingKeyName, web4TextBox.Text.ToString()))
+                if (AddOrUpdateValue(Web4HomePageSettingKeyName, web4TextBox.Text))
                 {
                     Save();
                     MessageBox.Show("Saved HomePage 4");

@@ -140,7 +140,7 @@ namespace _4BrowsersWinPhone
 	    base.OnNavigatedFrom(e);
 	    App app = Application.Current as App;
 	    // The typed address is kept in App so it can be restored after tombstoning.
-	    app.website1 = webTextBox.Text.ToString();
+	    app.website1 = webTextBox.Text;
 	}
 
 	protected override void OnNavigatedTo(NavigationEventArgs e)
@@ -334,7 +334,7 @@ namespace _4BrowsersWinPhone
 	private void SetHomepageButton_Click(object sender, EventArgs e)
 	{
 	    // Save and the message run only when the stored value changed.
-	    if (AddOrUpdateValue(Web1HomePageSettingKeyName, webTextBox.Text.ToString()))
+	    if (AddOrUpdateValue(Web1HomePageSettingKeyName, webTextBox.Text))
 	    {
 		Save();
 		MessageBox.Show("Saved Homepage");

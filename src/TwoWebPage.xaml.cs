@@ -462,16 +462,16 @@ namespace _4BrowsersWinPhone
         protected override void OnNavigatedFrom(NavigationEventArgs e)
         {
             base.OnNavigatedFrom(e);
-            App app = (Application.Current as App);
-            app.website1 = web1TextBox.Text.ToString();
-            app.website2 = web2TextBox.Text.ToString();
+            App app = Application.Current as App;
+            app.website1 = web1TextBox.Text;
+            app.website2 = web2TextBox.Text;
         }
 
 
         protected override void OnNavigatedTo(NavigationEventArgs e)
         {
             base.OnNavigatedTo(e);
-            App app = (Application.Current as App);
+            App app = Application.Current as App;
             // Only after tombstoning are the addresses reloaded. When the page survived in memory,
             // the browsers keep their own state.
             if (app.isTombstoned)
@@ -834,7 +834,7 @@ namespace _4BrowsersWinPhone
             {
                 // Saves what is in the address bar now. After a completed load, that is the full
                 // loaded address rather than what was typed.
-                if (AddOrUpdateValue(Web1HomePageSettingKeyName, web1TextBox.Text.ToString()))
+                if (AddOrUpdateValue(Web1HomePageSettingKeyName, web1TextBox.Text))
                 {
                     Save();
                     MessageBox.Show("Saved HomePage 1"); //Give feedback to the user      
@@ -842,7 +842,7 @@ namespace _4BrowsersWinPhone
             }
             else if (Web2IsFocus)
             {
-                if (AddOrUpdateValue(Web2HomePageSettingKeyName, web2TextBox.Text.ToString()))
+                if (AddOrUpdateValue(Web2HomePageSettingKeyName, web2TextBox.Text))
                 {
                     Save();
                     MessageBox.Show("Saved HomePage 2"); //Give feedback to the user      
