@@ -77,10 +77,8 @@ namespace _4BrowsersWinPhone
                 // An empty box starts no navigation, but the handler stays attached.
                 if (web1TextBox.Text != "")
                 {
-                    string prefex = web1TextBox.Text.Length >= 7 ? web1TextBox.Text.Substring(0, 7) : web1TextBox.Text;
-                    string http = "http://";
-                    string https = "https:/";
-                    if (prefex.Contains(http) || prefex.Contains(https))
+                    string prefix = web1TextBox.Text.Length >= 7 ? web1TextBox.Text.Substring(0, 7) : web1TextBox.Text;
+                    if (prefix.Contains("http://") || prefix.Contains("https:/"))
                     {
                         // Build a domain. 
                         Uri uri = new Uri(web1TextBox.Text);
@@ -134,10 +132,8 @@ namespace _4BrowsersWinPhone
             {
                 if (web2TextBox.Text != "")
                 {
-                    string prefex = web2TextBox.Text.Length >= 7 ? web2TextBox.Text.Substring(0, 7) : web2TextBox.Text;
-                    string http = "http://";
-                    string https = "https:/";
-                    if (prefex.Contains(http) || prefex.Contains(https))
+                    string prefix = web2TextBox.Text.Length >= 7 ? web2TextBox.Text.Substring(0, 7) : web2TextBox.Text;
+                    if (prefix.Contains("http://") || prefix.Contains("https:/"))
                     {
                         // Build a domain. 
                         Uri uri = new Uri(web2TextBox.Text);
@@ -180,10 +176,8 @@ namespace _4BrowsersWinPhone
             {
                 if (web3TextBox.Text != "")
                 {
-                    string prefex = web3TextBox.Text.Length >= 7 ? web3TextBox.Text.Substring(0, 7) : web3TextBox.Text;
-                    string http = "http://";
-                    string https = "https:/";
-                    if (prefex.Contains(http) || prefex.Contains(https))
+                    string prefix = web3TextBox.Text.Length >= 7 ? web3TextBox.Text.Substring(0, 7) : web3TextBox.Text;
+                    if (prefix.Contains("http://") || prefix.Contains("https:/"))
                     {
                         // Build a domain. 
                         Uri uri = new Uri(web3TextBox.Text);
@@ -226,10 +220,8 @@ namespace _4BrowsersWinPhone
             {
                 if (web4TextBox.Text != "")
                 {
-                    string prefex = web4TextBox.Text.Length >= 7 ? web4TextBox.Text.Substring(0, 7) : web4TextBox.Text;
-                    string http = "http://";
-                    string https = "https:/";
-                    if (prefex.Contains(http) || prefex.Contains(https))
+                    string prefix = web4TextBox.Text.Length >= 7 ? web4TextBox.Text.Substring(0, 7) : web4TextBox.Text;
+                    if (prefix.Contains("http://") || prefix.Contains("https:/"))
                     {
                         // Build a domain. 
                         Uri uri = new Uri(web4TextBox.Text);

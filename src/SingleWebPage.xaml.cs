@@ -167,12 +167,10 @@ namespace _4BrowsersWinPhone
 		// An empty box navigates nowhere.
 		if (webTextBox.Text != "")
 		{
-		    string uriCompair = webTextBox.Text.Length >= 7 ? webTextBox.Text.Substring(0, 7) : webTextBox.Text;
-		    string uri1 = "http://";
-		    string uri2 = "https:/";
+		    string prefix = webTextBox.Text.Length >= 7 ? webTextBox.Text.Substring(0, 7) : webTextBox.Text;
 
 		    //Checks to see if input from text box is valid URI
-		    if (uriCompair.Contains(uri1) || uriCompair.Contains(uri2))
+		    if (prefix.Contains("http://") || prefix.Contains("https:/"))
 		    {
 			Uri uri = new Uri(webTextBox.Text);
 			webView.Navigate(uri);

@@ -493,10 +493,8 @@ namespace _4BrowsersWinPhone
             {
                 if (web1TextBox.Text != "")
                 {
-                    string s1 = web1TextBox.Text.Length >= 7 ? web1TextBox.Text.Substring(0, 7) : web1TextBox.Text;
-                    string a = "http://";
-                    string b = "https:/";
-                    if (s1.Contains(a) || s1.Contains(b))
+                    string prefix = web1TextBox.Text.Length >= 7 ? web1TextBox.Text.Substring(0, 7) : web1TextBox.Text;
+                    if (prefix.Contains("http://") || prefix.Contains("https:/"))
                     {
                         var uri = new Uri(web1TextBox.Text);
                         webView1.Navigate(uri);
@@ -557,10 +555,8 @@ namespace _4BrowsersWinPhone
             {
                 if (web2TextBox.Text != "")
                 {
-                    string s1 = web2TextBox.Text.Length >= 7 ? web2TextBox.Text.Substring(0, 7) : web2TextBox.Text;
-                    string a = "http://";
-                    string b = "https:/";
-                    if (s1.Contains(a) || s1.Contains(b))
+                    string prefix = web2TextBox.Text.Length >= 7 ? web2TextBox.Text.Substring(0, 7) : web2TextBox.Text;
+                    if (prefix.Contains("http://") || prefix.Contains("https:/"))
                     {
                         var uri = new Uri(web2TextBox.Text);
                         webView2.Navigate(uri);
