@@ -344,9 +344,7 @@ namespace _4BrowsersWinPhone
         /// </summary>
         private void WebTexBox_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
-            String isEnter = "Enter";
-
-            if (isEnter.Equals(e.Key.ToString()))
+            if (e.Key == System.Windows.Input.Key.Enter)
             {
                 loadPage1();
             }
@@ -354,9 +352,7 @@ namespace _4BrowsersWinPhone
 
         private void Web2TexBox_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
-            String isEnter = "Enter";
-
-            if (isEnter.Equals(e.Key.ToString()))
+            if (e.Key == System.Windows.Input.Key.Enter)
             {
                 loadPage2();
             }
@@ -540,9 +536,7 @@ namespace _4BrowsersWinPhone
 
         private void Web3TexBox_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
-            String isEnter = "Enter";
-
-            if (isEnter.Equals(e.Key.ToString()))
+            if (e.Key == System.Windows.Input.Key.Enter)
             {
                 loadPage3();
             }
@@ -566,9 +560,7 @@ namespace _4BrowsersWinPhone
 
         private void Web4TexBox_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
-            String isEnter = "Enter";
-
-            if (isEnter.Equals(e.Key.ToString()))
+            if (e.Key == System.Windows.Input.Key.Enter)
             {
                 loadPage4();
             }

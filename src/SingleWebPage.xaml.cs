@@ -314,10 +314,8 @@ namespace _4BrowsersWinPhone
 
 	private void WebTexBox_KeyDown(object sender, KeyEventArgs e)
 	{
-	    string enter = "Enter";
-
-	    // The key name is compared as text, so only the Enter key starts a load.
-	    if (enter == e.Key.ToString())
+	    // Only the Enter key starts a load.
+	    if (e.Key == Key.Enter)
 	    {
 		loadPage();
 	    }

@@ -686,9 +686,8 @@ namespace _4BrowsersWinPhone
 
         private void WebTexBox_KeyDown(object sender, KeyEventArgs e)
         {
-            string key = "Enter";
-            // Compares the key's name, so only the Enter key starts a navigation.
-            if (key == e.Key.ToString())
+            // Only the Enter key starts a navigation.
+            if (e.Key == Key.Enter)
             {
                 loadPage1();
             }
@@ -696,8 +695,7 @@ namespace _4BrowsersWinPhone
 
         private void Web2TexBox_KeyDown(object sender, KeyEventArgs e)
         {
-            string key = "Enter";
-            if (key == e.Key.ToString())
+            if (e.Key == Key.Enter)
             {
                 loadPage2();
             }
