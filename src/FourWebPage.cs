@@ -449,8 +449,7 @@ namespace _4BrowsersWinPhone
 
                 if (counter >= sites.Count)
                 {
-                    counter = sites.Count;
-                    counter--;
+                    counter = sites.Count - 1;
                     return;
                 }
                 web1TextBox.Text = sites[counter];
@@ -462,8 +461,7 @@ namespace _4BrowsersWinPhone
 
                 if (counter2 >= sites2.Count)
                 {
-                    counter2 = sites2.Count;
-                    counter2--;
+                    counter2 = sites2.Count - 1;
                     return;
                 }
                 web2TextBox.Text = sites2[counter2];
@@ -475,8 +473,7 @@ namespace _4BrowsersWinPhone
 
                 if (counter3 >= sites3.Count)
                 {
-                    counter3 = sites3.Count;
-                    counter3--;
+                    counter3 = sites3.Count - 1;
                     return;
                 }
                 web3TextBox.Text = sites3[counter3];
@@ -488,8 +485,7 @@ namespace _4BrowsersWinPhone
 
                 if (counter4 >= sites4.Count)
                 {
-                    counter4 = sites4.Count;
-                    counter4--;
+                    counter4 = sites4.Count - 1;
                     return;
                 }
                 web4TextBox.Text = sites4[counter4];

@@ -203,10 +203,9 @@ namespace _4BrowsersWinPhone
 	    else
 	    {
 
-		int count = counter;
 		// With history [a,b,c] and counter 0, a new page is inserted at index 1, giving
 		// [a,new,b,c]; later entries are kept, not cut off.
-		if (count + 1 < sites.Count)
+		if (counter + 1 < sites.Count)
 		{
 		    counter += 1;
 		    sites.Insert(counter, e.Uri.ToString());
@@ -301,8 +300,7 @@ namespace _4BrowsersWinPhone
 	    // Past the newest entry counter stays at sites.Count - 1; with empty history that is -1.
 	    if (counter >= sites.Count)
 	    {
-		counter = sites.Count;
-		counter = counter - 1;
+		counter = sites.Count - 1;
 	    }
 	    else
 	    {

@@ -527,7 +527,7 @@ namespace _4BrowsersWinPhone
                 // When the current entry is not the last one, the new address goes in right after
                 // it and the later entries stay. For example, with [a, b, c] and counter 0,
                 // loading d gives counter 1 and [a, d, b, c].
-                if (((counter) + 1) < sites.Count)
+                if (counter + 1 < sites.Count)
                 {
                     counter++;
                     sites.Insert(counter, e.Uri.ToString());
@@ -583,7 +583,7 @@ namespace _4BrowsersWinPhone
 
             if (!web2TextBox.Text.Equals(e.Uri.ToString()))
             {
-                if (((counter2) + 1) < sites2.Count)
+                if (counter2 + 1 < sites2.Count)
                 {
                     counter2++;
                     sites2.Insert(counter2, e.Uri.ToString());
@@ -760,8 +760,7 @@ namespace _4BrowsersWinPhone
                 counter++;
                 if (counter >= sites.Count)
                 {
-                    counter = sites.Count;
-                    counter--;
+                    counter = sites.Count - 1;
                 }
                 else
                 {
@@ -774,8 +773,7 @@ namespace _4BrowsersWinPhone
                 counter2++;
                 if (counter2 >= sites2.Count)
                 {
-                    counter2 = sites2.Count;
-                    counter2--;
+                    counter2 = sites2.Count - 1;
                 }
                 else
                 {
