@@ -316,13 +316,13 @@ namespace _4BrowsersWinPhone
         private void LoadHomePage()
         {
             // Uses the saved home page, or the default when none was ever saved for this view.
-            web1TextBox.Text = GetValueOrDefault<string>(Web1HomePageSettingKeyName, "www.google.com");
+            web1TextBox.Text = GetValueOrDefault<string>(Web1HomePageSettingKeyName, Web1HomePageSettingDefault);
             loadPage1();
         }
 
         private void LoadHomePage2()
         {
-            web2TextBox.Text = GetValueOrDefault<string>(Web2HomePageSettingKeyName, "www.google.com");
+            web2TextBox.Text = GetValueOrDefault<string>(Web2HomePageSettingKeyName, Web2HomePageSettingDefault);
             loadPage2();
         }
 
